@@ -27,8 +27,8 @@ namespace Steganographer
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing) {
-				if (!(components == null)) {
-					((System.IDisposable) components).Dispose();
+				if (components != null) {
+					components.Dispose();
 				}
 			}
 			base.Dispose(disposing);
