@@ -40,11 +40,7 @@ namespace Steganographer
 		internal virtual System.Windows.Forms.Label lblWarning {
 			get { return _lblWarning; }
 			set {
-				if (_lblWarning != null) {
-				}
 				_lblWarning = value;
-				if (_lblWarning != null) {
-				}
 			}
 		}
 		private System.Windows.Forms.Label _lblWarning;
@@ -52,11 +48,7 @@ namespace Steganographer
 		internal virtual System.Windows.Forms.Label lblTitle {
 			get { return _lblTitle; }
 			set {
-				if (_lblTitle != null) {
-				}
 				_lblTitle = value;
-				if (_lblTitle != null) {
-				}
 			}
 		}
 		private System.Windows.Forms.Label _lblTitle;
