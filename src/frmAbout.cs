@@ -161,9 +161,8 @@ namespace Steganographer
 		private void LinkLabel_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			string szLink = Conversions.ToString(e.Link.LinkData);
-			// The Visual Basic string compare treats a null LinkData the same as an empty string,
-			// so a link without data starts nothing.
-			if (StringType.StrCmp(null, szLink, false) != 0) {
+			// A link without data starts nothing.
+			if (!string.IsNullOrEmpty(szLink)) {
 				// A mailto: or http: string opens in the program the system has registered for
 				// that scheme.
 				System.Diagnostics.Process.Start(szLink);
