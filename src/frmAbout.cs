@@ -153,8 +153,8 @@ namespace Steganographer
 		{
 			lblWarning.Text = "SteganoGrapher is provided 'as-is', without any express or implied warranty. In no event will the author be held liable for any damages arising from the use of it.(Use at your own risk!)\r\n" + "The author can't be held responsible for any illegal action(s) arising from the use of this software. (If you do anything illegal with SteganoGrapher, you're the only one responsible for it).";
 			llMail.Links.Add(0, 16, "mailto:dev@site.example");
-			// The length 12 covers all of "site.example" in the same way. The LinkData set here is
-			// what the click handler opens.
+			// The length 12 covers all of "site.example". The LinkData set here is what the click
+			// handler opens.
 			llSite.Links.Add(0, 12, "http://site.example");
 		}
 
